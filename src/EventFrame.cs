@@ -1,0 +1,7 @@
+/// <summary>
+/// One frame of DBArrayOfEventFrame.eventTrack.
+/// </summary>
+[System.Serializable]
+public class EventFrame
+{
+}
