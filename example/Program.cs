@@ -60,7 +60,7 @@ class Program
         };
         equip.InitData();
         xmlProgressFixedMonsterList monsters = new xmlProgressFixedMonsterList { index = 1, stage_num = 10, only_first = 1, group_index = 4 };
-        xmlProgressGlobalSkills global_skill = new xmlProgressGlobalSkills
+        xmlProgressGlobalSkills globalSkill = new xmlProgressGlobalSkills
             { index = 2, title_kr = "분노", title_jp = "怒り", desc_kr = "공격력 증가", desc_jp = "攻撃力アップ", cooltime = 30 };
         xmlProgressHeroData hero = new xmlProgressHeroData
             { index = 3, name_kr = "기사", name_jp = "騎士", desc_kr = "방패를 든 기사", desc_jp = "盾を持つ騎士" };
@@ -80,7 +80,7 @@ class Program
         {
             globalData.lang = lang;
             Console.WriteLine("{0}: {1} | {2} - {3} | {4} - {5} | {6} - {7} | {8} - {9} / {10}", lang, equip.name,
-                global_skill.title, global_skill.desc, hero.name, hero.desc, passive.name, passive.desc,
+                globalSkill.title, globalSkill.desc, hero.name, hero.desc, passive.name, passive.desc,
                 skill.name, skill.desc, skill.sub_desc);
         }
         Console.WriteLine("convertedOption {0}", equip.convertedOption);
